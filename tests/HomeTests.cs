@@ -81,7 +81,7 @@ public class HomeTests {
 		Run("color red");
 		scene.settings.SetColor(scene.settings.selected_blood); // named Home, showing red
 		Assert.Equal(GlobalEnums.eBloodColor.Green, Globals.Instance.ppBlood_color.val);
-		Assert.Equal(Globals.bloodColors[3], Globals.Instance.blood_color);
+		Assert.Equal(Globals.bloodColors[(int)GlobalEnums.eBloodColor.Red], Globals.Instance.blood_color);
 	}
 
 	[Fact]
