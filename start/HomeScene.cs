@@ -1,4 +1,4 @@
-// The start: builds the Home scene as the engine would, then runs one command a line.
+// Entry point: builds the Home scene as the engine would, then runs one command a line.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
